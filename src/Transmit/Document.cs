@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace Torvodex.Designer.SimpleModellerAPI.Transmit
 {
 #pragma warning disable 1591
-	[XmlRoot(Namespace="http://www.vendor.example", ElementName="Document", DataType="string", IsNullable=true)]
+	[XmlRoot(Namespace="http://www.aldedor.com", ElementName="Document", DataType="string", IsNullable=true)]
 	public partial class Document
 	{
 		#region Variables
@@ -38,7 +38,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit
             get
             {
                 XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
-                ns.Add("Model", "http://www.vendor.example"); 
+                ns.Add("Model", "http://www.aldedor.com"); 
                 return ns;
             }
         }
