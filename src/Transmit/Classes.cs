@@ -348,8 +348,8 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit
         }
         
         /// <summary>
-        /// Tied to the flag itself, so RemoveFromAll is written only when true, and setting this
-        /// property sets the flag too.
+        /// Tied to the flag itself, so RemoveFromAll is written only when true. Setting this to
+        /// false clears the flag; setting it to true leaves the flag as it is.
         /// </summary>
         [XmlIgnore]
         public bool RemoveFromAllSpecified {
@@ -357,7 +357,9 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit
                 return m_removeFromAll;
             }
             set {
-                m_removeFromAll = value;
+                if (!value) {
+                    m_removeFromAll = false;
+                }
             }
         }
     }

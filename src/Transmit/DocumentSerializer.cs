@@ -150,9 +150,8 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         this.WriteAttribute("RequestID", "", ((string)(o.RequestID)));
         this.WriteAttribute("Class", "", ((string)(o.ClassString)));
         this.WriteAttribute("Method", "", ((string)(o.MethodString)));
-        // Process is written only when ProcessSpecified is true. The reader sets ProcessSpecified
-        // only when the attribute is present, so "not given" and "false" survive a round trip as
-        // different states.
+        // Process is written only when ProcessSpecified is true, which is when Process is true. An
+        // absent attribute and "false" therefore both read back as false.
         if ((o.ProcessSpecified == true)) {
           // XmlConvert writes lowercase "true" or "false", which XmlConvert.ToBoolean reads back.
           this.WriteAttribute("Process", "", System.Xml.XmlConvert.ToString(((bool)(o.Process))));
@@ -952,8 +951,8 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
                     if (((paramsRead[9] == false) 
                                 && ((this.Reader.LocalName == this.id23_RemoveFromAll) 
                                 && (this.Reader.NamespaceURI == this.id6_Item)))) {
-                      // RemoveFromAll follows the same boolean rules as Process, and
-                      // RemoveFromAllSpecified records only that the attribute was present.
+                      // RemoveFromAll follows the same boolean rules as Process. Setting
+                      // RemoveFromAllSpecified to true keeps the value just read.
                       o.RemoveFromAll = System.Xml.XmlConvert.ToBoolean(this.Reader.Value);
                       o.RemoveFromAllSpecified = true;
                       paramsRead[9] = true;

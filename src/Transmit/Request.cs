@@ -131,14 +131,14 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit
 		}
 
 		/// <summary>
-		/// This shares m_Process with Process. XmlSerializer therefore writes the Process attribute
-		/// only when it is true, and setting this to false also clears Process.
+		/// This reads m_Process, so the Process attribute is written only when it is true. Setting
+		/// this to false also clears Process; setting it to true leaves Process as it is.
 		/// </summary>
 		[XmlIgnore]
 		public bool ProcessSpecified
 		{
 			get { return m_Process; }
-			set { m_Process = value; }
+			set { if (!value) m_Process = false; }
 		}
 
 		[XmlElement]
