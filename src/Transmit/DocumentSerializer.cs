@@ -455,7 +455,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
       
       private string id30_AleaServer;
       
-      private string id2_httpwwwmisagcom;
+      private string id2_httpwwwaldedorcom;
       
       private string id20_OldParent;
       
@@ -480,7 +480,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         this.Reader.MoveToContent();
         if ((this.Reader.NodeType == System.Xml.XmlNodeType.Element)) {
           if (((this.Reader.LocalName == this.id1_Document) 
-                      && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom))) {
+                      && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom))) {
             o = this.Read11_Document(true, true);
           }
           else {
@@ -507,7 +507,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id1_Document) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -549,7 +549,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
             // UnknownNode, so the first one wins.
             if (((paramsRead[0] == false) 
                         && ((this.Reader.LocalName == this.id3_Authenticate) 
-                        && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                        && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
               o.Authenticate = this.Read4_Authenticate(false, true);
               paramsRead[0] = true;
             }
@@ -557,7 +557,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
               // Request has no paramsRead flag because it may repeat. Each occurrence is appended
               // in document order.
               if ((this.Reader.LocalName == this.id4_Request) 
-                          && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)) {
+                          && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)) {
                 if ((a_1 == null)) {
                   this.Reader.Skip();
                 }
@@ -590,7 +590,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id4_Request) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -656,7 +656,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
             // Only the first Dimension is kept. Any later one is skipped.
             if (((paramsRead[4] == false) 
                         && ((this.Reader.LocalName == this.id10_Dimension) 
-                        && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                        && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
               o.Dimension = this.Read9_Dimension(false, true);
               paramsRead[4] = true;
             }
@@ -687,7 +687,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id10_Dimension) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -724,14 +724,14 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
             // wins.
             if (((paramsRead[1] == false) 
                         && ((this.Reader.LocalName == this.id12_Attribute) 
-                        && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                        && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
               o.Attribute = this.Read5_Attribute(false, true);
               paramsRead[1] = true;
             }
             else {
               if (((paramsRead[2] == false) 
                           && ((this.Reader.LocalName == this.id13_Member) 
-                          && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                          && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                 o.Member = this.Read8_Member(false, true);
                 paramsRead[2] = true;
               }
@@ -763,12 +763,12 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id13_Member) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           // This is the reader's side of the writer's subtype case. A Member element that carries
           // xsi:type ParentMember is read as a ParentMember. checkType is false here because the
           // type has just been matched.
           if (((xsiType.Name == this.id14_ParentMember) 
-                      && (xsiType.Namespace == this.id2_httpwwwmisagcom))) {
+                      && (xsiType.Namespace == this.id2_httpwwwaldedorcom))) {
             return this.Read7_ParentMember(isNullable, false);
           }
           throw this.CreateUnknownTypeException(xsiType);
@@ -835,7 +835,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
             // AttributeValue elements repeat and may be interleaved with NewName, OldParent and
             // Parent. They keep their document order.
             if (((this.Reader.LocalName == this.id18_AttributeValue) 
-                        && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom))) {
+                        && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom))) {
               if ((a_2 == null)) {
                 this.Reader.Skip();
               }
@@ -846,7 +846,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
             else {
               if (((paramsRead[5] == false) 
                           && ((this.Reader.LocalName == this.id19_NewName) 
-                          && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                          && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                 // ReadElementString accepts text-only content. A NewName with a child element
                 // throws XmlException, and <NewName/> yields an empty string.
                 o.NewName = this.Reader.ReadElementString();
@@ -855,7 +855,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
               else {
                 if (((paramsRead[6] == false) 
                             && ((this.Reader.LocalName == this.id20_OldParent) 
-                            && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                            && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                   // OldParent and Parent are read as ParentMember, which can nest its own
                   // OldParent and Parent. Reading recurses once per level, so nesting depth is
                   // limited only by the input.
@@ -865,7 +865,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
                 else {
                   if (((paramsRead[7] == false) 
                               && ((this.Reader.LocalName == this.id21_Parent) 
-                              && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                              && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                     o.Parent = this.Read7_ParentMember(false, true);
                     paramsRead[7] = true;
                   }
@@ -899,7 +899,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id14_ParentMember) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -981,7 +981,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
                     && (this.Reader.NodeType != System.Xml.XmlNodeType.None))) {
           if ((this.Reader.NodeType == System.Xml.XmlNodeType.Element)) {
             if (((this.Reader.LocalName == this.id18_AttributeValue) 
-                        && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom))) {
+                        && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom))) {
               if ((a_3 == null)) {
                 this.Reader.Skip();
               }
@@ -992,21 +992,21 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
             else {
               if (((paramsRead[5] == false) 
                           && ((this.Reader.LocalName == this.id19_NewName) 
-                          && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                          && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                 o.NewName = this.Reader.ReadElementString();
                 paramsRead[5] = true;
               }
               else {
                 if (((paramsRead[6] == false) 
                             && ((this.Reader.LocalName == this.id20_OldParent) 
-                            && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                            && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                   o.OldParent = this.Read7_ParentMember(false, true);
                   paramsRead[6] = true;
                 }
                 else {
                   if (((paramsRead[7] == false) 
                               && ((this.Reader.LocalName == this.id21_Parent) 
-                              && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                              && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                     o.Parent = this.Read7_ParentMember(false, true);
                     paramsRead[7] = true;
                   }
@@ -1036,7 +1036,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id18_AttributeValue) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -1101,7 +1101,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id12_Attribute) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -1193,7 +1193,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id3_Authenticate) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -1222,14 +1222,14 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
             // User and Datasource may appear in either order. Only the first of each is kept.
             if (((paramsRead[0] == false) 
                         && ((this.Reader.LocalName == this.id28_User) 
-                        && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                        && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
               o.User = this.Read2_User(false, true);
               paramsRead[0] = true;
             }
             else {
               if (((paramsRead[1] == false) 
                           && ((this.Reader.LocalName == this.id29_Datasource) 
-                          && (this.Reader.NamespaceURI == this.id2_httpwwwmisagcom)))) {
+                          && (this.Reader.NamespaceURI == this.id2_httpwwwaldedorcom)))) {
                 o.Datasource = this.Read3_Datasource(false, true);
                 paramsRead[1] = true;
               }
@@ -1257,7 +1257,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id29_Datasource) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -1329,7 +1329,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         if (((checkType 
                     && (xsiType != null)) 
                     && ((xsiType.Name != this.id28_User) 
-                    || (xsiType.Namespace != this.id2_httpwwwmisagcom)))) {
+                    || (xsiType.Namespace != this.id2_httpwwwaldedorcom)))) {
           throw this.CreateUnknownTypeException(xsiType);
         }
         if ((isNull == true)) {
@@ -1436,7 +1436,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         this.id30_AleaServer = this.Reader.NameTable.Add("AleaServer");
         // This is the namespace every element must carry. An element with the same local name in
         // another namespace is treated as unknown.
-        this.id2_httpwwwmisagcom = this.Reader.NameTable.Add("http://www.aldedor.com");
+        this.id2_httpwwwaldedorcom = this.Reader.NameTable.Add("http://www.aldedor.com");
         this.id20_OldParent = this.Reader.NameTable.Add("OldParent");
         this.id17_Type = this.Reader.NameTable.Add("Type");
         this.id25_Value = this.Reader.NameTable.Add("Value");
