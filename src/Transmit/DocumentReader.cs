@@ -11,29 +11,27 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
     internal class DocumentReader : DocumentSerializer.BaseReader {
         
         /// <summary>
-        /// Backing delegates for the events. Which field backs which event is fixed by the
-        /// overrides: h Document, i Request, j Dimension, k Member, l ParentMember, m
-        /// AttributeValue, p Attribute, q Authenticate, r Datasource, s User.
+        /// Backing delegates for the events, each named after the event it backs.
         /// </summary>
-        private DocumentDeserializedHandler h;
+        private DocumentDeserializedHandler m_DocumentDeserialized;
         
-        private RequestDeserializedHandler i;
+        private RequestDeserializedHandler m_RequestDeserialized;
         
-        private DimensionDeserializedHandler j;
+        private DimensionDeserializedHandler m_DimensionDeserialized;
         
-        private MemberDeserializedHandler k;
+        private MemberDeserializedHandler m_MemberDeserialized;
         
-        private ParentMemberDeserializedHandler l;
+        private ParentMemberDeserializedHandler m_ParentMemberDeserialized;
         
-        private AttributeValueDeserializedHandler m;
+        private AttributeValueDeserializedHandler m_AttributeValueDeserialized;
         
-        private AttributeDeserializedHandler p;
+        private AttributeDeserializedHandler m_AttributeDeserialized;
         
-        private AuthenticateDeserializedHandler q;
+        private AuthenticateDeserializedHandler m_AuthenticateDeserialized;
         
-        private DatasourceDeserializedHandler r;
+        private DatasourceDeserializedHandler m_DatasourceDeserialized;
         
-        private UserDeserializedHandler s;
+        private UserDeserializedHandler m_UserDeserialized;
         
         /// <summary>
         /// Synchronized accessors lock on this reader instance, so subscriptions from several
@@ -42,110 +40,110 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         public event DocumentDeserializedHandler DocumentDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                h += value;
+                m_DocumentDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                h -= value;
+                m_DocumentDeserialized -= value;
             }
         }
         
         public event RequestDeserializedHandler RequestDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                i += value;
+                m_RequestDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                i -= value;
+                m_RequestDeserialized -= value;
             }
         }
         
         public event DimensionDeserializedHandler DimensionDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                j += value;
+                m_DimensionDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                j -= value;
+                m_DimensionDeserialized -= value;
             }
         }
         
         public event MemberDeserializedHandler MemberDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                k += value;
+                m_MemberDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                k -= value;
+                m_MemberDeserialized -= value;
             }
         }
         
         public event ParentMemberDeserializedHandler ParentMemberDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                l += value;
+                m_ParentMemberDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                l -= value;
+                m_ParentMemberDeserialized -= value;
             }
         }
         
         public event AttributeValueDeserializedHandler AttributeValueDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                m += value;
+                m_AttributeValueDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                m -= value;
+                m_AttributeValueDeserialized -= value;
             }
         }
         
         public event AttributeDeserializedHandler AttributeDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                p += value;
+                m_AttributeDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                p -= value;
+                m_AttributeDeserialized -= value;
             }
         }
         
         public event AuthenticateDeserializedHandler AuthenticateDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                q += value;
+                m_AuthenticateDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                q -= value;
+                m_AuthenticateDeserialized -= value;
             }
         }
         
         public event DatasourceDeserializedHandler DatasourceDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                r += value;
+                m_DatasourceDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                r -= value;
+                m_DatasourceDeserialized -= value;
             }
         }
         
         public event UserDeserializedHandler UserDeserialized {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                s += value;
+                m_UserDeserialized += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                s -= value;
+                m_UserDeserialized -= value;
             }
         }
 
@@ -156,110 +154,110 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit {
         /// read.
         /// </summary>
         protected override Document Read11_Document(bool isNullable, bool checkType) { 
-            Document object1 = base.Read11_Document(isNullable, checkType); 
-            if ((this.h != null)) { 
-                this.h(object1); 
+            Document o = base.Read11_Document(isNullable, checkType); 
+            if ((this.m_DocumentDeserialized != null)) { 
+                this.m_DocumentDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Same pattern as the Document override, raising RequestDeserialized through i.
+        /// Same pattern as the Document override, raising RequestDeserialized.
         /// </summary>
         protected override Request Read10_Request(bool isNullable, bool checkType) { 
-            Request object1 = base.Read10_Request(isNullable, checkType); 
-            if ((this.i != null)) { 
-                this.i(object1); 
+            Request o = base.Read10_Request(isNullable, checkType); 
+            if ((this.m_RequestDeserialized != null)) { 
+                this.m_RequestDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises DimensionDeserialized through j once the base read returns.
+        /// Raises DimensionDeserialized once the base read returns.
         /// </summary>
         protected override Dimension Read9_Dimension(bool isNullable, bool checkType) { 
-            Dimension object1 = base.Read9_Dimension(isNullable, checkType); 
-            if ((this.j != null)) { 
-                this.j(object1); 
+            Dimension o = base.Read9_Dimension(isNullable, checkType); 
+            if ((this.m_DimensionDeserialized != null)) { 
+                this.m_DimensionDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises MemberDeserialized through k once the base read returns.
+        /// Raises MemberDeserialized once the base read returns.
         /// </summary>
         protected override Member Read8_Member(bool isNullable, bool checkType) { 
-            Member object1 = base.Read8_Member(isNullable, checkType); 
-            if ((this.k != null)) { 
-                this.k(object1); 
+            Member o = base.Read8_Member(isNullable, checkType); 
+            if ((this.m_MemberDeserialized != null)) { 
+                this.m_MemberDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises ParentMemberDeserialized through l once the base read returns.
+        /// Raises ParentMemberDeserialized once the base read returns.
         /// </summary>
         protected override ParentMember Read7_ParentMember(bool isNullable, bool checkType) { 
-            ParentMember object1 = base.Read7_ParentMember(isNullable, checkType); 
-            if ((this.l != null)) { 
-                this.l(object1); 
+            ParentMember o = base.Read7_ParentMember(isNullable, checkType); 
+            if ((this.m_ParentMemberDeserialized != null)) { 
+                this.m_ParentMemberDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises AttributeValueDeserialized through m once the base read returns.
+        /// Raises AttributeValueDeserialized once the base read returns.
         /// </summary>
         protected override AttributeValue Read6_AttributeValue(bool isNullable, bool checkType) { 
-            AttributeValue object1 = base.Read6_AttributeValue(isNullable, checkType); 
-            if ((this.m != null)) { 
-                this.m(object1); 
+            AttributeValue o = base.Read6_AttributeValue(isNullable, checkType); 
+            if ((this.m_AttributeValueDeserialized != null)) { 
+                this.m_AttributeValueDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises AttributeDeserialized through p once the base read returns.
+        /// Raises AttributeDeserialized once the base read returns.
         /// </summary>
         protected override Attribute Read5_Attribute(bool isNullable, bool checkType) { 
-            Attribute object1 = base.Read5_Attribute(isNullable, checkType); 
-            if ((this.p != null)) { 
-                this.p(object1); 
+            Attribute o = base.Read5_Attribute(isNullable, checkType); 
+            if ((this.m_AttributeDeserialized != null)) { 
+                this.m_AttributeDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises AuthenticateDeserialized through q once the base read returns.
+        /// Raises AuthenticateDeserialized once the base read returns.
         /// </summary>
         protected override Authenticate Read4_Authenticate(bool isNullable, bool checkType) { 
-            Authenticate object1 = base.Read4_Authenticate(isNullable, checkType); 
-            if ((this.q != null)) { 
-                this.q(object1); 
+            Authenticate o = base.Read4_Authenticate(isNullable, checkType); 
+            if ((this.m_AuthenticateDeserialized != null)) { 
+                this.m_AuthenticateDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises DatasourceDeserialized through r once the base read returns.
+        /// Raises DatasourceDeserialized once the base read returns.
         /// </summary>
         protected override Datasource Read3_Datasource(bool isNullable, bool checkType) { 
-            Datasource object1 = base.Read3_Datasource(isNullable, checkType); 
-            if ((this.r != null)) { 
-                this.r(object1); 
+            Datasource o = base.Read3_Datasource(isNullable, checkType); 
+            if ((this.m_DatasourceDeserialized != null)) { 
+                this.m_DatasourceDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         } 
  
         /// <summary>
-        /// Raises UserDeserialized through s once the base read returns.
+        /// Raises UserDeserialized once the base read returns.
         /// </summary>
         protected override User Read2_User(bool isNullable, bool checkType) { 
-            User object1 = base.Read2_User(isNullable, checkType); 
-            if ((this.s != null)) { 
-                this.s(object1); 
+            User o = base.Read2_User(isNullable, checkType); 
+            if ((this.m_UserDeserialized != null)) { 
+                this.m_UserDeserialized(o); 
             } 
-            return object1; 
+            return o; 
         }
 
         /// <summary>
