@@ -66,8 +66,7 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit
 
 		/// <summary>
 		/// Results follow request order, and within a request they go member, then parent, then old
-		/// parent. Duplicates are kept. The casts to Member throw InvalidCastException if a parent
-		/// is not actually a Member.
+		/// parent. Duplicates are kept.
 		/// </summary>
 		public List<Member> GetMembersSpecifiedByUniqueName()
 		{
@@ -92,12 +91,12 @@ namespace Torvodex.Designer.SimpleModellerAPI.Transmit
 
 						if (member.Parent != null && member.Parent.NameUnique != null)
 						{
-							MemberList.Add((Member) member.Parent);
+							MemberList.Add(member.Parent);
 						}
 
 						if (member.OldParent != null && member.OldParent.NameUnique != null)
 						{
-							MemberList.Add((Member) member.OldParent);
+							MemberList.Add(member.OldParent);
 						}
 					}
 				}
